@@ -220,7 +220,6 @@ namespace UnityEngine
 			if (!File.Exists(file))
 				return null;
 			TextAsset asset = new TextAsset();
-			asset.name = path;
 			asset.text = File.ReadAllText(file);
 			return asset;
 		}
