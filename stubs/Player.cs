@@ -72,13 +72,11 @@ namespace UnityEngine
 				else if (line.StartsWith("click "))
 				{
 					SortedDictionary<string, string> before = View();
-					Click(line.Substring(6).Trim());
+					Click(line.Substring(6));
 					Print(View(), before);
 					foreach (string sound in sounds)
 						System.Console.WriteLine("sound: " + sound);
 				}
-				else if (line != "")
-					System.Console.WriteLine("commands: click NAME, show");
 			}
 		}
 
