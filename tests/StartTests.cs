@@ -88,9 +88,14 @@ public class StartTests : Play
 	[Fact]
 	public void Star_mark_opens_topic_6_at_150_stars_and_one_more_each_30 ()
 	{
-		for (int game = 1; game <= 8; game++)
+		for (int game = 1; game <= 7; game++)
 			for (int sub = 1; sub <= 7; sub++)
 				PlayerPrefs.SetInt("game2" + sub + game, 3);
+		Global.SaveData();
+		Click(Enumerable.Repeat("topicNext", 5).ToArray());
+		Assert.Equal("Trường học", Text("topicName"));
+		for (int sub = 1; sub <= 7; sub++)
+			PlayerPrefs.SetInt("game2" + sub + 8, 3);
 		Global.SaveData();
 		Assert.Equal(168, Global._allStar);
 		Click(Enumerable.Repeat("topicNext", 7).ToArray());

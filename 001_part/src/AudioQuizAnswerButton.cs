@@ -12,6 +12,8 @@ public class AudioQuizAnswerButton : MonoBehaviour
 	public AudioClip correct;
 	public AudioClip wrong;	
 	public AudioClip finish;
+	// True while the next word is on its way, so a second tap can't count the same word again.
+	bool waiting;
 	// Use this for initialization
 	void Start ()
 	{
@@ -30,6 +32,8 @@ public class AudioQuizAnswerButton : MonoBehaviour
 	
 	void OnMouseUp()
 	{
+		if(waiting)
+			return;
 		// Tiles type uppercase, so the answer is compared uppercased.
 		if(word.text == Quiz7.answer.ToUpper())
 		{
@@ -40,7 +44,9 @@ public class AudioQuizAnswerButton : MonoBehaviour
 			{
 				Quiz.GetComponent<Quiz7>().answered++;
 				// Short delay before the next word loads and its audio plays.
+				waiting = true;
 				StartCoroutine(DelayActoin(0.25f, () => {
+                        waiting = false;
                         Quiz.GetComponent<Quiz7>().SendMessage("SetGame");
 					}
                 )

@@ -23,7 +23,7 @@ public class ChangeNameTopic : MonoBehaviour
 	{
 		// Topics reachable from stars: 150 stars gives 6, each further 30 adds one, capped at 12;
 		// 120 stars gives 5.
-		count = ((Global._allStar - 150)/ 30) + 6;
+		count = ((Global._allStar - 120)/ 30) + 5;
 		if(count > 12)
 			count = 12;
 		

@@ -13,6 +13,8 @@ public class TextQuizAnswerButton : MonoBehaviour
 	public AudioClip correct;
 	public AudioClip wrong;
 	public AudioClip finish;
+	// True while the next word is on its way, so a second tap can't count the same word again.
+	bool waiting;
 
 	// Use this for initialization
 	void Start ()
@@ -26,6 +28,8 @@ public class TextQuizAnswerButton : MonoBehaviour
 	
 	void OnMouseUp()
 	{
+		if(waiting)
+			return;
 		// Tiles type uppercase, so the answer is compared uppercased.
 		if(word.text == Quiz6.answer.ToUpper())
 		{
@@ -35,7 +39,9 @@ public class TextQuizAnswerButton : MonoBehaviour
 			if(Quiz.GetComponent<Quiz6>().answered < Quiz.GetComponent<Quiz6>().count)
 			{
 				// Short delay lets the correct sound start before the next word loads.
+				waiting = true;
 				StartCoroutine(DelayActoin(0.25f, () => {
+                        waiting = false;
                         Quiz.GetComponent<Quiz6>().SendMessage("SetGame");
                     })
                 );
