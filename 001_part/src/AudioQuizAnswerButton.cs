@@ -12,7 +12,6 @@ public class AudioQuizAnswerButton : MonoBehaviour
 	public AudioClip correct;
 	public AudioClip wrong;	
 	public AudioClip finish;
-	// True while the next word is on its way, so a second tap can't count the same word again.
 	bool waiting;
 	// Use this for initialization
 	void Start ()

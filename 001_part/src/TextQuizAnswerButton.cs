@@ -13,7 +13,6 @@ public class TextQuizAnswerButton : MonoBehaviour
 	public AudioClip correct;
 	public AudioClip wrong;
 	public AudioClip finish;
-	// True while the next word is on its way, so a second tap can't count the same word again.
 	bool waiting;
 
 	// Use this for initialization
