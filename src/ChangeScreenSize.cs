@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -38,7 +37,7 @@ public class ChangeScreenSize : MonoBehaviour
 			pixelInset.y *= num;
 			gUITexture.pixelInset = pixelInset;
 		}
-		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(UnityEngine.Screen.width, "/"), UnityEngine.Screen.height));
+		Debug.Log(UnityEngine.Screen.width + "/" + UnityEngine.Screen.height);
 	}
 
 	public virtual void ResizeText()
