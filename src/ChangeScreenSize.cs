@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class ChangeScreenSize : MonoBehaviour
 {
 	public Vector2 startScreen;
@@ -16,42 +14,38 @@ public class ChangeScreenSize : MonoBehaviour
 
 	public virtual void ResizeTexture()
 	{
-		GUITexture[] array = UnityEngine.Object.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
-		float num = default(float);
+		GUITexture[] textures = Object.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
+		float scale;
 		// The larger of the width and height ratios wins, so images grow to the stretched axis.
 		// For example, 672x1196 gives 2 on both axes.
-		if (!((float)UnityEngine.Screen.width / startScreen.x > (float)UnityEngine.Screen.height / startScreen.y))
+		if (!(Screen.width / startScreen.x > Screen.height / startScreen.y))
 		{
-			num = (float)UnityEngine.Screen.height / startScreen.y;
+			scale = Screen.height / startScreen.y;
 		}
 		else
 		{
-			num = (float)UnityEngine.Screen.width / startScreen.x;
+			scale = Screen.width / startScreen.x;
 		}
-		foreach (GUITexture gUITexture in array)
+		foreach (GUITexture texture in textures)
 		{
-			Rect pixelInset = gUITexture.pixelInset;
-			pixelInset.width *= num;
-			pixelInset.height *= num;
-			pixelInset.x *= num;
-			pixelInset.y *= num;
-			gUITexture.pixelInset = pixelInset;
+			Rect pixelInset = texture.pixelInset;
+			pixelInset.width *= scale;
+			pixelInset.height *= scale;
+			pixelInset.x *= scale;
+			pixelInset.y *= scale;
+			texture.pixelInset = pixelInset;
 		}
-		Debug.Log(UnityEngine.Screen.width + "/" + UnityEngine.Screen.height);
+		Debug.Log(Screen.width + "/" + Screen.height);
 	}
 
 	public virtual void ResizeText()
 	{
-		GUIText[] array = UnityEngine.Object.FindObjectsOfType(typeof(GUIText)) as GUIText[];
-		foreach (GUIText gUIText in array)
+		GUIText[] texts = Object.FindObjectsOfType(typeof(GUIText)) as GUIText[];
+		foreach (GUIText text in texts)
 		{
 			// The cast truncates. A font size of 20 at a height of 900 gives 30.1, so it becomes
 			// 30.
-			gUIText.fontSize = (int)((float)gUIText.fontSize * (float)UnityEngine.Screen.height / startScreen.y);
+			text.fontSize = (int)(text.fontSize * Screen.height / startScreen.y);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
