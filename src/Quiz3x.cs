@@ -18,9 +18,9 @@ public class Quiz3x : MonoBehaviour {
 	public static int id;
 	public static int countTotal;
 	
-	static List<string> hira;
-	static List<string>	kanji;
-	static List<string>	vn;
+	static List<string> vi;
+	static List<string>	en;
+	static List<string>	names;
 	
 	static List<string>	path;
 	
@@ -54,24 +54,24 @@ public class Quiz3x : MonoBehaviour {
 		TextAsset asset = Resources.Load("xml/"+Global._topicId + "." + Global._subTopicId,typeof(TextAsset)) as TextAsset;
 		var doc = new XmlDocument();
 		doc.LoadXml(asset.text);
-		var page = doc.DocumentElement.ChildNodes;
+		var nodes = doc.DocumentElement.ChildNodes;
 		
-		hira = new List<string>();
-		kanji = new List<string>();
-		vn = new List<string>();
+		vi = new List<string>();
+		en = new List<string>();
+		names = new List<string>();
 		path = new List<string>();
 		
 		int k = 0;
-		foreach (XmlNode node in page) {
-			// The hira and kanji lists keep the same index as vn and path, so one word id selects
+		foreach (XmlNode node in nodes) {
+			// The vi and en lists keep the same index as names and path, so one word id selects
 			// all four.
-			hira.Add(node.Attributes["TiengViet"].Value);
-			kanji.Add(node.Attributes["TiengAnh"].Value);
+			vi.Add(node.Attributes["TiengViet"].Value);
+			en.Add(node.Attributes["TiengAnh"].Value);
 			
 			if (Global._language == 0) {
-				vn.Add(node.Attributes["TiengViet"].Value);
+				names.Add(node.Attributes["TiengViet"].Value);
 			} else {
-				vn.Add(node.Attributes["TiengAnh"].Value);
+				names.Add(node.Attributes["TiengAnh"].Value);
 			}
 			
 			path.Add(node.Attributes["TenFile"].Value);
@@ -80,8 +80,8 @@ public class Quiz3x : MonoBehaviour {
 			k++;
 		}
 		// count and countTotal both start at the number of words read.
-		count = vn.Count;
-		countTotal = vn.Count;
+		count = names.Count;
+		countTotal = names.Count;
 
 		// Draws the first round before the bar and counter are reset below.
 		LoadQuiz();
@@ -99,7 +99,7 @@ public class Quiz3x : MonoBehaviour {
 	public void LoadQuiz () {
 		// Candidates for wrong answers: every word index, minus the correct one.
 		List<int> copy = new List<int>();
-		for(int i=0;i<vn.Count;i++) {
+		for(int i=0;i<names.Count;i++) {
 			copy.Add(i);
 		}
 		
@@ -108,7 +108,7 @@ public class Quiz3x : MonoBehaviour {
 		
 		image = Resources.Load("pictureaudio/"+Global._topicId.ToString()+"/picture/200/"+path[id],typeof(Texture2D)) as Texture2D;
 			
-		label_vie.guiText.text = vn[id];
+		label_vie.guiText.text = names[id];
 		
 		// Removing the word from unused means it is not asked again in this session.
 		unused.Remove(id);
@@ -133,8 +133,8 @@ public class Quiz3x : MonoBehaviour {
 	}
 	
 	void SetButton(int buttonId, int wordId) {
-		buttons[buttonId].transform.GetChild(2).guiText.text = hira[wordId];
-		buttons[buttonId].transform.GetChild(3).guiText.text = kanji[wordId];
+		buttons[buttonId].transform.GetChild(2).guiText.text = vi[wordId];
+		buttons[buttonId].transform.GetChild(3).guiText.text = en[wordId];
 	}
 	
 	void CheckAnswerTrue () {

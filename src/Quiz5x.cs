@@ -20,7 +20,7 @@ public class Quiz5x : MonoBehaviour {
 	
 	static List<string> en;
 	
-	static List<string>	vn;
+	static List<string>	names;
 	
 	static List<string>	path;
 	
@@ -49,21 +49,21 @@ public class Quiz5x : MonoBehaviour {
 		TextAsset asset = Resources.Load("xml/"+Global._topicId + "." + Global._subTopicId,typeof(TextAsset)) as TextAsset;
 		var doc = new XmlDocument();
 		doc.LoadXml(asset.text);
-		var page = doc.DocumentElement.ChildNodes;
+		var nodes = doc.DocumentElement.ChildNodes;
 		
 		en = new List<string>();
-		vn = new List<string>();
+		names = new List<string>();
 		path = new List<string>();
 		
 		int k = 0;
-		foreach (XmlNode node in page) {
+		foreach (XmlNode node in nodes) {
 			// The en list is filled but never read in this class.
 			en.Add(node.Attributes["TiengAnh"].Value);
 			
 			if (Global._language == 0) {
-				vn.Add(node.Attributes["TiengViet"].Value);
+				names.Add(node.Attributes["TiengViet"].Value);
 			} else {
-				vn.Add(node.Attributes["TiengAnh"].Value);
+				names.Add(node.Attributes["TiengAnh"].Value);
 			}
 			
 			path.Add(node.Attributes["TenFile"].Value);
@@ -72,8 +72,8 @@ public class Quiz5x : MonoBehaviour {
 			k++;
 		}
 		// count and countTotal both start at the number of words read.
-		count = vn.Count;
-		countTotal = vn.Count;
+		count = names.Count;
+		countTotal = names.Count;
 
 		LoadQuiz();
 		
@@ -90,7 +90,7 @@ public class Quiz5x : MonoBehaviour {
 	public void LoadQuiz () {
 		// Candidates for wrong answers: every word index, minus the correct one.
 		List<int> copy = new List<int>();
-		for(int i=0;i<vn.Count;i++) {
+		for(int i=0;i<names.Count;i++) {
 			copy.Add(i);
 		}
 		
@@ -122,7 +122,7 @@ public class Quiz5x : MonoBehaviour {
 	}
 	
 	void SetButton(int buttonId, int wordId) {
-		buttons[buttonId].transform.GetChild(2).guiText.text = vn[wordId];
+		buttons[buttonId].transform.GetChild(2).guiText.text = names[wordId];
 	}
 	
 	void CheckAnswerTrue () {

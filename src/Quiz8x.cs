@@ -20,7 +20,7 @@ public class Quiz8x : MonoBehaviour {
 	
 	static List<string> en;
 	
-	static List<string>	vn;
+	static List<string>	names;
 	
 	static List<string>	path;
 	
@@ -45,22 +45,22 @@ public class Quiz8x : MonoBehaviour {
 		barUp = 0;
 		unused = new List<int>();
 		
-		// Each child of the root element in "xml/<topic>.<subtopic>" is one word; vn and path
+		// Each child of the root element in "xml/<topic>.<subtopic>" is one word; names and path
 		// share indices.
 		TextAsset asset = Resources.Load("xml/"+Global._topicId + "." + Global._subTopicId,typeof(TextAsset)) as TextAsset;
 		var doc = new XmlDocument();
 		doc.LoadXml(asset.text);
-		var page = doc.DocumentElement.ChildNodes;
+		var nodes = doc.DocumentElement.ChildNodes;
 		
-		vn = new List<string>();
+		names = new List<string>();
 		path = new List<string>();
 		
 		int k = 0;
-		foreach (XmlNode node in page) {
+		foreach (XmlNode node in nodes) {
 			if (Global._language == 0) {
-				vn.Add(node.Attributes["TiengViet"].Value);
+				names.Add(node.Attributes["TiengViet"].Value);
 			} else {
-				vn.Add(node.Attributes["TiengAnh"].Value);
+				names.Add(node.Attributes["TiengAnh"].Value);
 			}
 			
 			path.Add(node.Attributes["TenFile"].Value);
@@ -69,8 +69,8 @@ public class Quiz8x : MonoBehaviour {
 			k++;
 		}
 		// count and countTotal both start at the number of words read.
-		count = vn.Count;
-		countTotal = vn.Count;
+		count = names.Count;
+		countTotal = names.Count;
 
 		LoadQuiz();
 		
@@ -87,7 +87,7 @@ public class Quiz8x : MonoBehaviour {
 	public void LoadQuiz () {
 		// Candidates for wrong answers: every word index, minus the correct one.
 		List<int> copy = new List<int>();
-		for(int i=0;i<vn.Count;i++) {
+		for(int i=0;i<names.Count;i++) {
 			copy.Add(i);
 		}
 		
@@ -120,7 +120,7 @@ public class Quiz8x : MonoBehaviour {
 	void SetButton(int buttonId, int wordId) {
 		// Child 1 holds the picture and child 2 the text; the image loads fresh for every button.
 		buttons[buttonId].transform.GetChild(1).guiTexture.texture = Resources.Load("pictureaudio/"+Global._topicId.ToString()+"/picture/200/"+path[wordId],typeof(Texture2D)) as Texture2D;
-		buttons[buttonId].transform.GetChild(2).guiText.text = vn[wordId];
+		buttons[buttonId].transform.GetChild(2).guiText.text = names[wordId];
 	}
 	
 	void CheckAnswerTrue () {
