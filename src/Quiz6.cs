@@ -124,10 +124,10 @@ public class Quiz6 : MonoBehaviour
 		word.text = string.Empty;
 		
 		//Set Word
-		int index2 = Random.Range(0, unusedWords.Count);		
+		int wordIndex = Random.Range(0, unusedWords.Count);		
 		// Each word is drawn at random and removed, so none repeats in a round.
-		answer = fn[unusedWords[index2]];
-		label_vie.guiText.text = vi[unusedWords[index2]];
+		answer = fn[unusedWords[wordIndex]];
+		label_vie.guiText.text = vi[unusedWords[wordIndex]];
 		
 		
 		//Load Image
@@ -135,7 +135,7 @@ public class Quiz6 : MonoBehaviour
 		image.guiTexture.texture = img;
 		
 		//Remove index
-		unusedWords.RemoveAt(index2);
+		unusedWords.RemoveAt(wordIndex);
 		
 		
 		//start

@@ -126,9 +126,9 @@ public class Quiz7 : MonoBehaviour
 		word.text = string.Empty;
 		
 		//Set Word
-		int index2 = Random.Range(0, unusedWords.Count);		
+		int wordIndex = Random.Range(0, unusedWords.Count);		
 		// Random unused word; removed below so it is not asked twice.
-		answer = fn[unusedWords[index2]];		
+		answer = fn[unusedWords[wordIndex]];		
 		
 		//Load Sound
 		sound = Resources.Load("pictureaudio/" + Global._topicId + "/audio/" + answer, typeof(AudioClip)) as AudioClip;
@@ -137,7 +137,7 @@ public class Quiz7 : MonoBehaviour
 		audio.PlayOneShot(sound);
 		
 		//Remove index
-		unusedWords.RemoveAt(index2);		
+		unusedWords.RemoveAt(wordIndex);		
 		
 		
 		//start
