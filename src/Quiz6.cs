@@ -149,7 +149,7 @@ public class Quiz6 : MonoBehaviour
 		
 		foreach (char c in answer) {
 			// Assumes lowercase a to z; id 0 is 'a'.
-			int id = c - 97;
+			int id = c - 'a';
 			if (!ids.Contains (id)) {
 				ids.Add (id);
 			}

@@ -27,7 +27,7 @@ public class letter7 : MonoBehaviour
 			Debug.Log ("Something bad happened");
 		}
 		// Ids 0 to 25 map to 'A' to 'Z'.
-		label.text += (char)(65 + LetterId);
+		label.text += (char)('A' + LetterId);
 	}
 		
 	// Update is called once per frame
