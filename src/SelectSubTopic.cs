@@ -19,7 +19,7 @@ public class SelectSubTopic : MonoBehaviour
 	void StartGame()
 	{
 		
-		TextAsset txtAsset = (TextAsset)Resources.Load("xml/topic/" + Global._topicId, typeof(TextAsset)) as TextAsset;
+		TextAsset txtAsset = (TextAsset)Resources.Load("xml/topic/" + Global._topicId, typeof(TextAsset));
 		XmlDocument xmlDoc = new XmlDocument();
 		
 		xmlDoc.LoadXml(txtAsset.text);
@@ -28,7 +28,7 @@ public class SelectSubTopic : MonoBehaviour
 		
 		name = new List<string>();
 			foreach(XmlNode node in nodes){
-				if((int)Global._language == 0)
+				if(Global._language == 0)
 				{
 					name.Add(node.Attributes["TiengViet"].Value);				
 				}

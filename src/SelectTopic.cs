@@ -16,7 +16,7 @@ public class SelectTopic : MonoBehaviour
 	void StartGame()
 	{
 		
-		TextAsset txtAsset = (TextAsset)Resources.Load("xml/topic/topic", typeof(TextAsset)) as TextAsset;
+		TextAsset txtAsset = (TextAsset)Resources.Load("xml/topic/topic", typeof(TextAsset));
 		XmlDocument xmlDoc = new XmlDocument();
 		xmlDoc.LoadXml(txtAsset.text);
 			
@@ -24,7 +24,7 @@ public class SelectTopic : MonoBehaviour
 		
 		name = new List<string>();
 			foreach(XmlNode node in nodes){
-				if((int)Global._language == 0)
+				if(Global._language == 0)
 				{
 					name.Add(node.Attributes["TiengViet"].Value);				
 				}

@@ -205,7 +205,7 @@ public class Topic : MonoBehaviour
 		topicExpBar.guiTexture.pixelInset = rect;
 		
 	
-		Texture2D img  = (Texture2D)Resources.Load("topicicon/" + tenFile, typeof(Texture2D)) as Texture2D;
+		Texture2D img  = Resources.Load("topicicon/" + tenFile, typeof(Texture2D)) as Texture2D;
 		topicImgLock.guiTexture.texture = img;
 		
 		if(Global._language == 0)
@@ -236,14 +236,10 @@ public class Topic : MonoBehaviour
 	{
 		foreach (XmlNode node in nodes) {			
 	
-			List<string> lst = new List<string> ();		
 			if(node.Attributes ["id"].Value == (topicId-1).ToString()){
-				lst.Add (node.Attributes ["TenFile"].Value);//0
-				lst.Add (node.Attributes ["TiengViet"].Value);//1
-				lst.Add (node.Attributes ["PhienAm"].Value);//2
-				tenFile = lst[0].ToString();
-				VietnameseName = lst[1].ToString();
-				EnglishName = lst[2].ToString();
+				tenFile = node.Attributes ["TenFile"].Value;
+				VietnameseName = node.Attributes ["TiengViet"].Value;
+				EnglishName = node.Attributes ["PhienAm"].Value;
 				
 			}			 			
 		}			
