@@ -35,7 +35,7 @@ public class QuizComplete : MonoBehaviour {
 		
 		int star = 0;
 		// Best star rating per topic, subtopic and game; reads 0 when never saved.
-		int t = PlayerPrefs.GetInt("game"+Global._topicId.ToString()+Global._subTopicId.ToString()+Global._gameId.ToString());
+		int best = PlayerPrefs.GetInt("game"+Global._topicId.ToString()+Global._subTopicId.ToString()+Global._gameId.ToString());
 			
 		// Integer division happens before the float conversion: 7 of 9 gives 77, not 77.8. A
 		// _totalQuiz of zero throws.
@@ -64,7 +64,7 @@ public class QuizComplete : MonoBehaviour {
 		}
 		
 		// Only a better rating overwrites the stored best.
-		if (star > t) {
+		if (star > best) {
 			PlayerPrefs.SetInt("game"+Global._topicId.ToString()+Global._subTopicId.ToString()+Global._gameId.ToString(),star);
 			Global.SaveData();
 		}
