@@ -44,7 +44,7 @@ public class AudioQuizAnswerButton : MonoBehaviour
 				Quiz.GetComponent<Quiz7>().answered++;
 				// Short delay before the next word loads and its audio plays.
 				waiting = true;
-				StartCoroutine(DelayActoin(0.25f, () => {
+				StartCoroutine(DelayAction(0.25f, () => {
                         waiting = false;
                         Quiz.GetComponent<Quiz7>().SendMessage("SetGame");
 					}
@@ -83,7 +83,7 @@ public class AudioQuizAnswerButton : MonoBehaviour
 		}
 	}
 	
-	public IEnumerator DelayActoin(float dtime, System.Action callback)
+	public IEnumerator DelayAction(float dtime, System.Action callback)
     {
         yield return new WaitForSeconds(dtime);
         callback(); // do the action you want

@@ -39,7 +39,7 @@ public class TextQuizAnswerButton : MonoBehaviour
 			{
 				// Short delay lets the correct sound start before the next word loads.
 				waiting = true;
-				StartCoroutine(DelayActoin(0.25f, () => {
+				StartCoroutine(DelayAction(0.25f, () => {
                         waiting = false;
                         Quiz.GetComponent<Quiz6>().SendMessage("SetGame");
                     })
@@ -77,7 +77,7 @@ public class TextQuizAnswerButton : MonoBehaviour
 		}
 	}
 	
-	public IEnumerator DelayActoin(float dtime, System.Action callback)
+	public IEnumerator DelayAction(float dtime, System.Action callback)
     {
         yield return new WaitForSeconds(dtime);
         callback(); // do the action you want
